@@ -1,0 +1,7 @@
+using UnityEngine;
+
+namespace Character {
+    public class IHasFacingDirection : MonoBehaviour {
+        
+    }
+}
