@@ -6,8 +6,8 @@ namespace Character {
     public class HPSecondChance : MonoBehaviour {
         [SerializeField] private HPHandler _hpHandler;
 
-        private Action _onLastChance;
-        private Action _onChanceGone;
+        public Action _onLastChance;
+        public Action _onChanceGone;
 
         private void OnEnable() {
             _hpHandler.AddHPChangeEvent(LastChance);
