@@ -7,7 +7,7 @@ namespace Character {
         [SerializeField] private FacingDirection _facingDirection;
         
         private void OnEnable() {
-            _facingDirection.AddValueChangeToLeftEvent(SetScaleFrom);
+            _facingDirection.AddOnChangeToLeftEvent(SetScaleFrom);
         }
 
         private void OnDisable() {

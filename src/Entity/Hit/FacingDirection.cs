@@ -9,7 +9,7 @@ namespace Entity.Hit {
             _onChangeToLeft?.Invoke(isFacingLeft);
         }
 
-        public void AddValueChangeToLeftEvent(Action<bool> action) {
+        public void AddOnChangeToLeftEvent(Action<bool> action) {
             _onChangeToLeft += action;
         }
 
