@@ -15,7 +15,7 @@ namespace Character {
         }
 
         private void SetScaleFrom(bool isFacingLeft) {
-            float scaleX = -1f;
+            float scaleX;
             Vector3 scale = targetTransform.localScale;
             
             if (isFacingLeft) {
